@@ -1,0 +1,31 @@
+using Android.Content;
+using Java.Lang;
+
+namespace Pomodoro.Mobile
+{
+    [BroadcastReceiver]
+    public class NotificationIntentReceiver : BroadcastReceiver
+    {
+        public NotificationIntentReceiver()
+        {
+
+        }
+
+        public override void OnReceive (Context context, Intent intent)
+        {
+            System.Console.WriteLine("OnReceive with intent : " + intent);
+            var mainActivity = context as MainActivity;
+            if (mainActivity != null)
+            {
+                if(intent.Action == "ch.ixsavik.android.pomodoro.START_TIMER")
+                {
+                    mainActivity.StartTimer();
+                }
+                else if(intent.Action == "ch.ixsavik.android.pomodoro.STOP_TIMER")
+                {
+                    mainActivity.StopTimer();
+                }
+            }
+        }
+    }
+}
