@@ -6,8 +6,6 @@ using Android.Gms.Common.Apis;
 using Android.Gms.Wearable;
 using Android.OS;
 using Android.Runtime;
-using Android.Speech;
-using Android.Support.Wearable.View;
 using Android.Views;
 using Android.Widget;
 

@@ -51,13 +51,13 @@ namespace Pomodoro.Wear
         {
             base.OnCreate();
 
-            m_focusBg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.Focus);
-            m_breakBg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.Break);
-            m_animation1Bg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.Animation1);
-            m_animation2Bg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.Animation2);
+            m_focusBg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.focus_bg);
+            m_breakBg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.break_bg);
+            m_animation1Bg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.animation1_bg);
+            m_animation2Bg = BitmapFactory.DecodeResource(Resources, Resource.Drawable.animation2_bg);
 
-            string playLabel = GetString(Resource.String.playLabel);
-            string stopLabel = GetString(Resource.String.stopLabel);
+            string playLabel = GetString(Resource.String.play_label);
+            string stopLabel = GetString(Resource.String.stop_label);
             m_playRemoteInput = new RemoteInput.Builder(VOICE_PLAY).SetLabel(playLabel).Build();
             m_stopRemoteInput = new RemoteInput.Builder(VOICE_STOP).SetLabel(stopLabel).Build();
 
@@ -67,7 +67,7 @@ namespace Pomodoro.Wear
             var stopIntent = new Intent("ch.ixsavik.android.pomodoro.STOP_TIMER");
             m_stopPendingIntent = PendingIntent.GetService(this, 0, stopIntent, PendingIntentFlags.UpdateCurrent);
 
-            m_action = new Notification.Action.Builder(Resource.Drawable.PlayIcon, "Play", m_startPendingIntent)
+            m_action = new Notification.Action.Builder(Resource.Drawable.ic_action_play_green, "Play", m_startPendingIntent)
                 .AddRemoteInput(m_playRemoteInput)
                 .Build();
 
@@ -75,7 +75,7 @@ namespace Pomodoro.Wear
             m_wearableExtender.SetHintHideIcon(true);
             m_wearableExtender.ClearActions();
             m_wearableExtender.SetContentAction(0);
-            m_wearableExtender.SetBackground(BitmapFactory.DecodeResource(Resources, Resource.Drawable.Focus));
+            m_wearableExtender.SetBackground(BitmapFactory.DecodeResource(Resources, Resource.Drawable.focus_bg));
 
             m_notificationBuilder = new Notification.Builder(this);
             m_notificationBuilder.Extend(m_wearableExtender);
@@ -134,29 +134,29 @@ namespace Pomodoro.Wear
                 case 0:
                 case 1:
                     background = m_focusBg;
-                    iconId = Resource.Drawable.PlayIcon;
-                    iconIdPaused = Resource.Drawable.PauseIcon;
+                    iconId = Resource.Drawable.ic_action_play_green;
+                    iconIdPaused = Resource.Drawable.ic_action_stop_green;
                     break;
                 case 2:
                     background = m_animation1Bg;
-                    iconId = Resource.Drawable.ReplayIcon;
-                    iconIdPaused = Resource.Drawable.Pause2Icon;
+                    iconId = Resource.Drawable.ic_action_play_red;
+                    iconIdPaused = Resource.Drawable.ic_action_stop_red;
                     break;
                 case 3:
                     background = m_breakBg;
-                    iconId = Resource.Drawable.BalloonsIcon;
-                    iconIdPaused = Resource.Drawable.Pause3Icon;
+                    iconId = Resource.Drawable.ic_action_play_blue;
+                    iconIdPaused = Resource.Drawable.ic_action_stop_blue;
                     break;
                 case 4:
                     background = m_animation2Bg;
-                    iconId = Resource.Drawable.ReplayIcon;
-                    iconIdPaused = Resource.Drawable.Pause2Icon;
+                    iconId = Resource.Drawable.ic_action_play_red;
+                    iconIdPaused = Resource.Drawable.ic_action_stop_red;
                     break;
             }
 
             m_wearableExtender.SetBackground(background);
 
-            m_notificationBuilder.SetSmallIcon(Resource.Drawable.Pomodoro);
+            m_notificationBuilder.SetSmallIcon(Resource.Drawable.ic_launcher);
 
             m_notificationBuilder
                 .SetContentTitle(message)

@@ -9,7 +9,7 @@ namespace Pomodoro.Base
 
 		public enum Description
 		{
-			NotStarted, Focus, SmallBreak, LongBreak, Animation
+			NotStarted, Focus, SmallBreak, LongBreak, Animation, Stop
 		}
 
 		public int Index
