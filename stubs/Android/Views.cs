@@ -133,11 +133,6 @@ namespace Android.Graphics
 
 		// The drawable that it was decoded from
 		public string Name { get; private set; }
-
-		public override string ToString()
-		{
-			return Name;
-		}
 	}
 
 	public static class BitmapFactory
@@ -160,11 +155,6 @@ namespace Android.Graphics.Drawables
 
 		// The drawable's resource name
 		public string Name { get; private set; }
-
-		public override string ToString()
-		{
-			return Name;
-		}
 
 		public Drawable Mutate()
 		{

@@ -42,6 +42,8 @@ namespace Pomodoro.Mobile
 		MainViewModel m_mainViewModel = null;
 		int m_updateTimeCount = 0;
 
+		NotificationIntentReceiver m_notificationIntentReceiver = new NotificationIntentReceiver ();
+
 		protected override void OnCreate (Bundle savedInstanceState)
 		{
 			base.OnCreate (savedInstanceState);
@@ -96,6 +98,11 @@ namespace Pomodoro.Mobile
 			// Set other controls listeners
 			m_tooglePlayPauseButton.Click += HandleClick;
 
+			// Start and stop the timer on broadcasts
+			IntentFilter intentFilter = new IntentFilter (Constants.ACTION_START_TIMER);
+			intentFilter.AddAction (Constants.ACTION_STOP_TIMER);
+			RegisterReceiver (m_notificationIntentReceiver, intentFilter);
+
 			// View Model synchronisation
 			ViewModelToView ();
 		}
@@ -127,6 +134,7 @@ namespace Pomodoro.Mobile
 			// Listeners remove
 			m_mainViewModel.PropertyChanged -= HandleViewModelPropertyChanged;
 			m_tooglePlayPauseButton.Click -= HandleClick;
+			UnregisterReceiver (m_notificationIntentReceiver);
 
 			// Google API close
 			if (m_googleApiClient != null && m_googleApiClient.IsConnected) {
