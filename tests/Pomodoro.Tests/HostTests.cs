@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using Android.Devices;
 using AndroidHost;
 using Pomodoro.Base;
@@ -31,13 +32,20 @@ namespace Pomodoro.Tests
 				return m_text.ToString();
 		}
 
-		// Lets the phone's current phase run out at the timer's next tick, rather than wait for it
+		// Lets the phone's current phase run out at the timer's next tick, rather than wait for it, then looks at the device
 		protected string EndPhaseAndLook(string device)
 		{
+			Run();
 			MainViewModel viewModel = ViewModelProvider.Instance.MainViewModel;
+			int phaseIndex = viewModel.CurrentPhaseIndex;
 			typeof(MainViewModel).GetField("m_tickCount", BindingFlags.NonPublic | BindingFlags.Instance)
-				.SetValue(viewModel, PomodoroPhaseFactory.GetPhases()[viewModel.CurrentPhaseIndex].TimeInterval / 200L - 1);
-			return Run("wait 1", device);
+				.SetValue(viewModel, PomodoroPhaseFactory.GetPhases()[phaseIndex].TimeInterval / 200L - 1);
+			for (int i = 0; i < 150 && viewModel.CurrentPhaseIndex == phaseIndex; i++)
+				Thread.Sleep(20);
+			Thread.Sleep(500);
+			m_host.Execute(device);
+			lock (m_output)
+				return m_text.ToString();
 		}
 
 		public void Dispose()

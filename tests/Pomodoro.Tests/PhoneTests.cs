@@ -39,13 +39,13 @@ namespace Pomodoro.Tests
 			Run("tap");
 			AssertShows(EndPhaseAndLook("phone"), "[phone] vibrates 50,2000", "[phone] plays raw/splash",
 				"chronoMessageTextView: Focus", "mainView: 195,31,31", "chronoPlayButton: stop", "tomatoImage: tomato_sad");
-			AssertShows(Run("wait 2", "phone"), "chronoMessageTextView: Break", "mainView: 30,129,194",
+			AssertShows(Run("wait 3", "phone"), "chronoMessageTextView: Break", "mainView: 30,129,194",
 				"chronoPlayButton: play_rest", "tomatoImage: tomato\n", "notification: Break | 0");
 
 			string breakEnd = EndPhaseAndLook("phone");
 			AssertShows(breakEnd, "[phone] vibrates 50,2000", "[phone] plays raw/eat", "mainView: 195,31,31", "tomatoImage: tomato_sad_no_shadow");
 			Assert.DoesNotContain("splash", breakEnd);
-			AssertShows(Run("wait 2", "phone"), "chronoMessageTextView: Focus", "mainView: 147,184,62",
+			AssertShows(Run("wait 3", "phone"), "chronoMessageTextView: Focus", "mainView: 147,184,62",
 				"chronoPlayButton: pause", "tomatoImage: tomato_alt", "notification: Focus | 2");
 		}
 

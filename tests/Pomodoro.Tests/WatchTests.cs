@@ -14,7 +14,7 @@ namespace Pomodoro.Tests
 			Assert.Contains("[watch] vibrates 50,2000", focusEnd);
 			Assert.Contains("notification: Focus | ", focusEnd);
 			Assert.Contains("background animation1_bg | action Reset ic_action_stop_red", focusEnd);
-			Assert.Contains("notification: Break | 0", Run("wait 2", "watch"));
+			Assert.Contains("notification: Break | 0", Run("wait 3", "watch"));
 			Assert.Contains("background break_bg | action Reset ic_action_stop_blue", Run("watch"));
 			Assert.Contains("notification: Start Focus | 25'00 | background focus_bg | action Play ic_action_play_green", Run("tap", "watch"));
 		}
