@@ -125,13 +125,12 @@ namespace Android.App
 
 	public enum StartCommandResult
 	{
-		NotSticky = 2, Sticky = 1
+		Sticky = 1
 	}
 
 	[Flags]
 	public enum StartCommandFlags
 	{
-		Redelivery = 1
 	}
 
 	public class Service : Context

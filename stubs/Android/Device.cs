@@ -92,6 +92,8 @@ namespace Android.Devices
 
 		readonly List<Activity> m_activities = new List<Activity>();
 		readonly Dictionary<Type, Service> m_services = new Dictionary<Type, Service>();
+		readonly Assembly m_app;
+		readonly TextWriter m_output;
 		Device m_other;
 		bool m_paired;
 
@@ -99,8 +101,8 @@ namespace Android.Devices
 		{
 			Name = name;
 			Id = name + "-node";
-			App = app;
-			Output = output;
+			m_app = app;
+			m_output = output;
 			Resources = new Resources(app);
 			ApplicationContext = new Context();
 			ApplicationContext.Attach(this);
@@ -108,8 +110,6 @@ namespace Android.Devices
 
 		public string Name { get; private set; }
 		public string Id { get; private set; }
-		public Assembly App { get; private set; }
-		public TextWriter Output { get; private set; }
 		public Resources Resources { get; private set; }
 		public Context ApplicationContext { get; private set; }
 
@@ -147,12 +147,12 @@ namespace Android.Devices
 		// Prints what the device shows for a moment: a toast, a vibration, a sound
 		internal void Show(string what)
 		{
-			Output.WriteLine("[" + Name + "] " + what);
+			m_output.WriteLine("[" + Name + "] " + what);
 		}
 
 		public void Launch()
 		{
-			StartActivity(new Intent(ApplicationContext, App.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)));
+			StartActivity(new Intent(ApplicationContext, m_app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)));
 		}
 
 		internal void StartActivity(Intent intent)
@@ -181,7 +181,7 @@ namespace Android.Devices
 		IEnumerable<Service> ServicesFor(string action)
 		{
 			var services = new List<Service>();
-			foreach (Type type in App.GetTypes().Where(t => t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(action))))
+			foreach (Type type in m_app.GetTypes().Where(t => t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(action))))
 			{
 				Service service;
 				if (!m_services.TryGetValue(type, out service))

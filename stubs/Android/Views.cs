@@ -75,7 +75,7 @@ namespace Android.Widget
 
 	public enum ToastLength
 	{
-		Short, Long
+		Long = 1
 	}
 
 	public class Toast : Java.Lang.Object
@@ -120,7 +120,7 @@ namespace Android.Graphics
 	{
 		public enum TileMode
 		{
-			Clamp, Repeat, Mirror
+			Repeat = 1
 		}
 	}
 

@@ -50,22 +50,22 @@ namespace AndroidHost
 				UiThread.Run(() => Show(Watch));
 				break;
 			case "tap":
-				Do(Phone.Top?.FindViewById(Pomodoro.Mobile.Resource.Id.chronoPlayButton), button => button.PerformClick());
+				Do(() => Phone.Top?.FindViewById(Pomodoro.Mobile.Resource.Id.chronoPlayButton), button => button.PerformClick());
 				break;
 			case "open":
-				Do(Phone.Notifications.Values.FirstOrDefault(), notification => notification.ContentIntent.Send());
+				Do(() => Phone.Notifications.Values.FirstOrDefault(), notification => notification.ContentIntent.Send());
 				break;
 			case "action":
-				Do(Watch.Notifications.Values.FirstOrDefault()?.Actions.FirstOrDefault(), action => action.ActionIntent.Send());
+				Do(() => Watch.Notifications.Values.FirstOrDefault()?.Actions.FirstOrDefault(), action => action.ActionIntent.Send());
 				break;
 			case "watch-app":
 				UiThread.Run(Watch.Launch);
 				break;
 			case "broadcast":
-				Do(words.ElementAtOrDefault(1), action => Phone.ApplicationContext.SendBroadcast(new Intent(action)));
+				Do(() => words.ElementAtOrDefault(1), action => Phone.ApplicationContext.SendBroadcast(new Intent(action)));
 				break;
 			case "back":
-				Do(Phone.Top, activity => activity.Finish());
+				Do(() => Phone.Top, activity => activity.Finish());
 				break;
 			case "unpair":
 				Phone.Paired = false;
@@ -86,12 +86,17 @@ namespace AndroidHost
 			return true;
 		}
 
-		void Do<T>(T target, Action<T> action) where T : class
+		// Finds the target on the UI thread, and acts on it there
+		void Do<T>(Func<T> target, Action<T> action) where T : class
 		{
-			if (target == null)
-				m_output.WriteLine("nothing there to do that with");
-			else
-				UiThread.Run(() => action(target));
+			UiThread.Run(() =>
+			{
+				T found = target();
+				if (found == null)
+					m_output.WriteLine("nothing there to do that with");
+				else
+					action(found);
+			});
 		}
 
 		void Show(Device device)
