@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using Android.Devices;
 using AndroidHost;
@@ -32,16 +31,11 @@ namespace Pomodoro.Tests
 				return m_text.ToString();
 		}
 
-		// Lets the phone's current phase run out at the timer's next tick, rather than wait for it, then looks at the device
+		// Lets the phone's current phase run out, then looks at the device
 		protected string EndPhaseAndLook(string device)
 		{
 			Run();
-			MainViewModel viewModel = ViewModelProvider.Instance.MainViewModel;
-			int phaseIndex = viewModel.CurrentPhaseIndex;
-			typeof(MainViewModel).GetField("m_tickCount", BindingFlags.NonPublic | BindingFlags.Instance)
-				.SetValue(viewModel, PomodoroPhaseFactory.GetPhases()[phaseIndex].TimeInterval / 200L - 1);
-			for (int i = 0; i < 150 && viewModel.CurrentPhaseIndex == phaseIndex; i++)
-				Thread.Sleep(20);
+			MainViewModelTests.EndPhase(ViewModelProvider.Instance.MainViewModel);
 			Thread.Sleep(500);
 			m_host.Execute(device);
 			lock (m_output)

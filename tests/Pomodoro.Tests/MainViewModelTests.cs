@@ -16,13 +16,19 @@ namespace Pomodoro.Tests
 			return typeof(MainViewModel).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_viewModel);
 		}
 
-		// Lets the current phase run out at the timer's next tick, and waits for the phase that follows
+		// Lets the current phase run out at the timer's next tick, rather than wait for it, and waits for the phase that follows
+		internal static void EndPhase(MainViewModel viewModel)
+		{
+			int phaseIndex = viewModel.CurrentPhaseIndex;
+			typeof(MainViewModel).GetField("m_tickCount", BindingFlags.NonPublic | BindingFlags.Instance)
+				.SetValue(viewModel, PomodoroPhaseFactory.GetPhases()[phaseIndex].TimeInterval / 200L - 1);
+			for (int i = 0; i < 150 && viewModel.CurrentPhaseIndex == phaseIndex; i++)
+				Thread.Sleep(20);
+		}
+
 		void EndPhase(int nextPhaseIndex)
 		{
-			typeof(MainViewModel).GetField("m_tickCount", BindingFlags.NonPublic | BindingFlags.Instance)
-				.SetValue(m_viewModel, PomodoroPhaseFactory.GetPhases()[m_viewModel.CurrentPhaseIndex].TimeInterval / 200L - 1);
-			for (int i = 0; i < 150 && m_viewModel.CurrentPhaseIndex != nextPhaseIndex; i++)
-				Thread.Sleep(20);
+			EndPhase(m_viewModel);
 			Assert.Equal(nextPhaseIndex, m_viewModel.CurrentPhaseIndex);
 		}
 
