@@ -71,6 +71,7 @@ namespace Pomodoro.Tests
 			Assert.Equal(PomodoroPhase.Description.Animation, m_viewModel.CurrentPhase.Descr);
 			EndPhase(3);
 			Assert.Equal("Break", m_viewModel.CurrentPhaseMessage);
+			Assert.NotEqual("00'00", m_viewModel.ElapsedTimeForDisplay);
 			EndPhase(4);
 			EndPhase(1);
 			Assert.Equal(PomodoroPhase.Description.Focus, m_viewModel.CurrentPhase.Descr);

@@ -148,8 +148,8 @@ namespace Pomodoro.Base
 
 			if (timeLeft <= 0)
 				GoToNextPhase();
-
-			ElapsedTime = new DateTime(timeLeft);
+			else
+				ElapsedTime = new DateTime(timeLeft);
 		}
 		#endregion
 
