@@ -7,7 +7,7 @@ namespace Pomodoro.Tests
 		[Fact]
 		public void TheWatchNotificationFollowsThePhone()
 		{
-			Assert.Contains("notification: Start Focus |  | background focus_bg | action Play ic_action_play_green", Run("watch"));
+			Assert.Contains("notification: Start Focus | 25'00 | background focus_bg | action Play ic_action_play_green", Run("watch"));
 			Assert.Contains("notification: Focus | 25'00 | background focus_bg | action Reset ic_action_stop_green", Run("tap", "watch"));
 
 			string focusEnd = EndPhaseAndLook("watch");

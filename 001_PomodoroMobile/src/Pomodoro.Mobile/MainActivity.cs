@@ -387,7 +387,7 @@ namespace Pomodoro.Mobile
 		{
 			m_putDataMapRequest.DataMap.PutInt ("phase", phase);
 			m_putDataMapRequest.DataMap.PutString ("message", message);
-			m_putDataMapRequest.DataMap.PutLong ("time", timeInterval);
+			m_putDataMapRequest.DataMap.PutString ("time", new DateTime (timeInterval).ToString ("mm\\'ss"));
 			m_putDataMapRequest.DataMap.PutBoolean ("vibrate", vibrate);
 
 			SendDataToWear ();
