@@ -369,7 +369,7 @@ namespace Pomodoro.Mobile
 			m_notificationBuilder.SetContentTitle (message);
 			Notification notification = m_notificationBuilder.Build ();
 			notification.ContentIntent = m_openPendingIntent;
-			notification.Flags = NotificationFlags.NoClear;
+			notification.Flags |= NotificationFlags.NoClear;
 
 			if (vibrate) {
 				// Vibrate and sound a little bit more
@@ -398,7 +398,7 @@ namespace Pomodoro.Mobile
 			m_notificationBuilder.SetContentText (time);
 			Notification notification = m_notificationBuilder.Build ();
 			notification.ContentIntent = m_openPendingIntent;
-			notification.Flags = NotificationFlags.NoClear;
+			notification.Flags |= NotificationFlags.NoClear;
 
 			NotificationManagerCompat.From(this).Notify("notification", 1000, notification);
 		}
