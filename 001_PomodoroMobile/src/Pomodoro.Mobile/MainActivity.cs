@@ -273,7 +273,7 @@ namespace Pomodoro.Mobile
 			// New notification => vibrate only if showing previous notification is finished (in other words, when it is a end of a phase)
 			PostWearableNotificationForMessage (m_mainViewModel.CurrentPhaseMessage, 
 				m_mainViewModel.CurrentPhaseIndex, 
-				m_mainViewModel.CurrentPhase.TimeInterval * 10000L, 
+				m_mainViewModel.ElapsedTimeForDisplay, 
 				vibrate);
 			PostLocalNotificationForMessage (m_mainViewModel.CurrentPhaseMessage, vibrate);
 		}
@@ -383,11 +383,11 @@ namespace Pomodoro.Mobile
 			NotificationManagerCompat.From(this).Notify("notification", 1000, notification);
 		}
 
-		private void PostWearableNotificationForMessage(string message, int phase, long timeInterval, bool vibrate)
+		private void PostWearableNotificationForMessage(string message, int phase, string time, bool vibrate)
 		{
 			m_putDataMapRequest.DataMap.PutInt ("phase", phase);
 			m_putDataMapRequest.DataMap.PutString ("message", message);
-			m_putDataMapRequest.DataMap.PutString ("time", new DateTime (timeInterval).ToString ("mm\\'ss"));
+			m_putDataMapRequest.DataMap.PutString ("time", time);
 			m_putDataMapRequest.DataMap.PutBoolean ("vibrate", vibrate);
 
 			SendDataToWear ();
