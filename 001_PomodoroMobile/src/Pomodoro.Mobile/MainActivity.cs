@@ -60,7 +60,7 @@ namespace Pomodoro.Mobile
 			m_tomatoImage = FindViewById (Resource.Id.tomatoImage) as ImageView;
 
 			// Create open activity notification intent
-			Intent resultIntent = new Intent ("ch.ixsavik.android.pomodoro.OPEN", null, this, typeof(MainActivity));
+			Intent resultIntent = new Intent (Constants.ACTION_OPEN, null, this, typeof(MainActivity));
 			m_openPendingIntent = PendingIntent.GetActivity (this, 0, resultIntent, PendingIntentFlags.UpdateCurrent);
 
 			// Notifications
@@ -77,14 +77,14 @@ namespace Pomodoro.Mobile
 				.AddOnConnectionFailedListener(this)
 				.Build();
 
-			m_putDataMapRequest = PutDataMapRequest.Create ("/pomodoro/pomodoro-path");
-			m_putDataMapRequest.DataMap.PutString ("bg", string.Empty);
-			m_putDataMapRequest.DataMap.PutString ("message", string.Empty);
-			m_putDataMapRequest.DataMap.PutString ("time", string.Empty);
-			m_putDataMapRequest.DataMap.PutBoolean ("vibrate", false);
-			m_putDataMapRequest.DataMap.PutBoolean ("running", false);
-			m_putDataMapRequest.DataMap.PutBoolean ("cancel", false);
-			m_putDataMapRequest.DataMap.PutInt ("phase", 0);
+			m_putDataMapRequest = PutDataMapRequest.Create (Constants.PomodoroPath);
+			m_putDataMapRequest.DataMap.PutString (Constants.BackgroundImageKey, string.Empty);
+			m_putDataMapRequest.DataMap.PutString (Constants.MessageKey, string.Empty);
+			m_putDataMapRequest.DataMap.PutString (Constants.TimeKey, string.Empty);
+			m_putDataMapRequest.DataMap.PutBoolean (Constants.VibrateKey, false);
+			m_putDataMapRequest.DataMap.PutBoolean (Constants.RunningKey, false);
+			m_putDataMapRequest.DataMap.PutBoolean (Constants.CancelKey, false);
+			m_putDataMapRequest.DataMap.PutInt (Constants.PhaseKey, 0);
 
 			m_googleApiClient.Connect ();
 
@@ -138,7 +138,7 @@ namespace Pomodoro.Mobile
 
 			// Google API close
 			if (m_googleApiClient != null && m_googleApiClient.IsConnected) {
-				m_putDataMapRequest.DataMap.PutBoolean ("cancel", true);
+				m_putDataMapRequest.DataMap.PutBoolean (Constants.CancelKey, true);
 				m_needToCloseConnection = true;
 
 				SendDataToWear ();
@@ -195,14 +195,14 @@ namespace Pomodoro.Mobile
 		{
 			if (messageEvent != null) 
 			{
-				if ("/pomodoro/start-timer".Equals (messageEvent.Path)) 
+				if (Constants.StartTimerPath.Equals (messageEvent.Path)) 
 				{
 					if (m_mainViewModel != null) 
 					{
 						m_mainViewModel.Start ();
 					}
 				} 
-				else if ("/pomodoro/stop-timer".Equals (messageEvent.Path) && (m_mainViewModel != null )) 
+				else if (Constants.StopTimerPath.Equals (messageEvent.Path) && (m_mainViewModel != null )) 
 				{
 					m_mainViewModel.Stop ();
 				}
@@ -375,20 +375,20 @@ namespace Pomodoro.Mobile
 				// Vibrate and sound a little bit more
 				notification.Vibrate = Constants.VIBRATION_PATTERN;
 				if (m_mainViewModel.CurrentPhaseIndex != 2) {
-					notification.Sound = Android.Net.Uri.Parse ("android.resource://ch.ixsavik.android.pomodoro/raw/eat");
+					notification.Sound = Android.Net.Uri.Parse (Constants.EAT_SOUND_PATH);
 				} else {
-					notification.Sound = Android.Net.Uri.Parse ("android.resource://ch.ixsavik.android.pomodoro/raw/splash");
+					notification.Sound = Android.Net.Uri.Parse (Constants.SPLASH_SOUND_PATH);
 				}
 			}
-			NotificationManagerCompat.From(this).Notify("notification", 1000, notification);
+			NotificationManagerCompat.From(this).Notify("notification", Constants.NotificationId, notification);
 		}
 
 		private void PostWearableNotificationForMessage(string message, int phase, string time, bool vibrate)
 		{
-			m_putDataMapRequest.DataMap.PutInt ("phase", phase);
-			m_putDataMapRequest.DataMap.PutString ("message", message);
-			m_putDataMapRequest.DataMap.PutString ("time", time);
-			m_putDataMapRequest.DataMap.PutBoolean ("vibrate", vibrate);
+			m_putDataMapRequest.DataMap.PutInt (Constants.PhaseKey, phase);
+			m_putDataMapRequest.DataMap.PutString (Constants.MessageKey, message);
+			m_putDataMapRequest.DataMap.PutString (Constants.TimeKey, time);
+			m_putDataMapRequest.DataMap.PutBoolean (Constants.VibrateKey, vibrate);
 
 			SendDataToWear ();
 		}
@@ -400,21 +400,21 @@ namespace Pomodoro.Mobile
 			notification.ContentIntent = m_openPendingIntent;
 			notification.Flags |= NotificationFlags.NoClear;
 
-			NotificationManagerCompat.From(this).Notify("notification", 1000, notification);
+			NotificationManagerCompat.From(this).Notify("notification", Constants.NotificationId, notification);
 		}
 
 		private void PostWearableNotificationForTime(string time)
 		{
-			m_putDataMapRequest.DataMap.PutString ("time", time);
-			m_putDataMapRequest.DataMap.PutBoolean ("vibrate", false);
+			m_putDataMapRequest.DataMap.PutString (Constants.TimeKey, time);
+			m_putDataMapRequest.DataMap.PutBoolean (Constants.VibrateKey, false);
 
 			SendDataToWear ();
 		}
 
 		private void PostWearableNotificationForRunningState(bool running)
 		{
-			m_putDataMapRequest.DataMap.PutBoolean ("running", running);
-			m_putDataMapRequest.DataMap.PutBoolean ("vibrate", false);
+			m_putDataMapRequest.DataMap.PutBoolean (Constants.RunningKey, running);
+			m_putDataMapRequest.DataMap.PutBoolean (Constants.VibrateKey, false);
 
 			SendDataToWear ();
 		}

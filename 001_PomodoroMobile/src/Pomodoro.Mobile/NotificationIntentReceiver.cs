@@ -1,5 +1,6 @@
 using Android.Content;
 using Java.Lang;
+using Pomodoro.Base;
 
 namespace Pomodoro.Mobile
 {
@@ -17,11 +18,11 @@ namespace Pomodoro.Mobile
             var mainActivity = context as MainActivity;
             if (mainActivity != null)
             {
-                if(intent.Action == "ch.ixsavik.android.pomodoro.START_TIMER")
+                if(intent.Action == Constants.ACTION_START_TIMER)
                 {
                     mainActivity.StartTimer();
                 }
-                else if(intent.Action == "ch.ixsavik.android.pomodoro.STOP_TIMER")
+                else if(intent.Action == Constants.ACTION_STOP_TIMER)
                 {
                     mainActivity.StopTimer();
                 }

@@ -5,6 +5,7 @@ using Java.Lang;
 using Android.OS;
 using Android.Gms.Common.Apis;
 using Android.Gms.Common;
+using Pomodoro.Base;
 
 namespace Pomodoro.Mobile
 {
@@ -38,7 +39,7 @@ namespace Pomodoro.Mobile
 
         public override void OnMessageReceived(IMessageEvent messageEvent)
         {
-            if (messageEvent != null && "/pomodoro/open-mobile-app".Equals(messageEvent.Path))
+            if (messageEvent != null && Constants.OpenMobileAppPath.Equals(messageEvent.Path))
             {
                 var startMainIntent = new Intent(this, typeof(MainActivity));
                 startMainIntent.AddFlags(ActivityFlags.NewTask);

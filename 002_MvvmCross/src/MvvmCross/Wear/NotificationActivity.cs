@@ -8,6 +8,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using Pomodoro.Base;
 
 namespace Pomodoro.Wear
 {
@@ -84,7 +85,7 @@ namespace Pomodoro.Wear
                 if (nodesResult.Nodes != null && nodesResult.Nodes.Count > 0)
                 {
                     WearableClass.MessageApi
-                    .SendMessage(m_googleApiClient, nodesResult.Nodes[0].Id, "/pomodoro/open-mobile-app", null)
+                    .SendMessage(m_googleApiClient, nodesResult.Nodes[0].Id, Constants.OpenMobileAppPath, null)
                         .SetResultCallback(this);
                     Finish();
                 }

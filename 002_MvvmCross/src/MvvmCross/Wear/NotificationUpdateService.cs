@@ -14,8 +14,8 @@ namespace Pomodoro.Wear
 {
     [Service]
     [IntentFilter(new string[] { "com.google.android.gms.wearable.BIND_LISTENER" })]
-    [IntentFilter(new string[] { "ch.ixsavik.android.pomodoro.START_TIMER" })]
-    [IntentFilter(new string[] { "ch.ixsavik.android.pomodoro.STOP_TIMER" })]
+    [IntentFilter(new string[] { Constants.ACTION_START_TIMER })]
+    [IntentFilter(new string[] { Constants.ACTION_STOP_TIMER })]
 	public class NotificationUpdateService : WearableListenerService, IGoogleApiClientConnectionCallbacks, IGoogleApiClientOnConnectionFailedListener, IResultCallback, IGooglePlayServicesClientOnConnectionFailedListener
 	{
 		private const string Tag = "NotificationUpdate";
@@ -61,10 +61,10 @@ namespace Pomodoro.Wear
             m_playRemoteInput = new RemoteInput.Builder(VOICE_PLAY).SetLabel(playLabel).Build();
             m_stopRemoteInput = new RemoteInput.Builder(VOICE_STOP).SetLabel(stopLabel).Build();
 
-            var playIntent = new Intent("ch.ixsavik.android.pomodoro.START_TIMER");
+            var playIntent = new Intent(Constants.ACTION_START_TIMER);
             m_startPendingIntent = PendingIntent.GetService(this, 0, playIntent, PendingIntentFlags.UpdateCurrent);
 
-            var stopIntent = new Intent("ch.ixsavik.android.pomodoro.STOP_TIMER");
+            var stopIntent = new Intent(Constants.ACTION_STOP_TIMER);
             m_stopPendingIntent = PendingIntent.GetService(this, 0, stopIntent, PendingIntentFlags.UpdateCurrent);
 
             m_action = new Notification.Action.Builder(Resource.Drawable.ic_action_play_green, "Play", m_startPendingIntent)
@@ -104,13 +104,13 @@ namespace Pomodoro.Wear
                 {
                     DataMap dataMap = DataMapItem.FromDataItem(dataEvent.DataItem).DataMap;
 
-                    m_backgroundImage = dataMap.GetString("bg");
-                    m_message = dataMap.GetString("message");
-                    m_elapsedTime = dataMap.GetString("time");
-                    m_running = dataMap.GetBoolean("running");
-                    m_vibrate = dataMap.GetBoolean("vibrate");
-                    m_cancel = dataMap.GetBoolean("cancel");
-                    m_phase = dataMap.GetInt("phase");
+                    m_backgroundImage = dataMap.GetString(Constants.BackgroundImageKey);
+                    m_message = dataMap.GetString(Constants.MessageKey);
+                    m_elapsedTime = dataMap.GetString(Constants.TimeKey);
+                    m_running = dataMap.GetBoolean(Constants.RunningKey);
+                    m_vibrate = dataMap.GetBoolean(Constants.VibrateKey);
+                    m_cancel = dataMap.GetBoolean(Constants.CancelKey);
+                    m_phase = dataMap.GetInt(Constants.PhaseKey);
 
                     BuildWearableNotification(m_backgroundImage, m_message, m_elapsedTime, m_running, m_vibrate, m_cancel, m_phase, false);
                 }
@@ -178,7 +178,7 @@ namespace Pomodoro.Wear
             }
 
             var notificationManager = (NotificationManager)GetSystemService(NotificationService);
-            notificationManager.Notify(1000, notif);
+            notificationManager.Notify(Constants.NotificationId, notif);
         }
 
         public void OnConnected(Bundle p0)
@@ -201,11 +201,11 @@ namespace Pomodoro.Wear
             if (intent != null)
             {
                 string action = intent.Action;
-                if ("ch.ixsavik.android.pomodoro.START_TIMER".Equals(action))
+                if (Constants.ACTION_START_TIMER.Equals(action))
                 {
                     StartTimerCommand();
                 }
-                else if ("ch.ixsavik.android.pomodoro.STOP_TIMER".Equals(action))
+                else if (Constants.ACTION_STOP_TIMER.Equals(action))
                 {
                     StopTimerCommand();
                 }
@@ -275,8 +275,8 @@ namespace Pomodoro.Wear
             {
                 if (nodesResult.Nodes != null && nodesResult.Nodes.Count > 0)
                 {
-                    string path = (m_waitForPlaying == false) ? string.Empty : "/pomodoro/start-timer";
-                    path = (m_waitForStopping == false) ? path : "/pomodoro/stop-timer";
+                    string path = (m_waitForPlaying == false) ? string.Empty : Constants.StartTimerPath;
+                    path = (m_waitForStopping == false) ? path : Constants.StopTimerPath;
 
                     WearableClass.MessageApi.SendMessage(m_googleApiClient, nodesResult.Nodes[0].Id, path, null).SetResultCallback(this);
                     m_waitForPlaying = false;
