@@ -32,7 +32,7 @@ namespace Pomodoro.Base
 			CurrentPhaseIndex = 0;
 			//should NOT call GoToNextphase because it generates a second event thread from the Dispatcher
 			m_currentPhase = m_pomodoroPhases [m_currentPhaseIndex];
-			ElapsedTime = new DateTime(m_currentPhase.TimeInterval * 10000L);
+			ElapsedTime = new DateTime(m_currentPhase.TimeInterval * TimeSpan.TicksPerMillisecond);
 		}
 
 		public void Start()
@@ -134,7 +134,7 @@ namespace Pomodoro.Base
 			CurrentPhaseIndex = (m_currentPhaseIndex < m_pomodoroPhases.Count - 1) ? m_currentPhaseIndex + 1 : 1;
 			CurrentPhase = m_pomodoroPhases[m_currentPhaseIndex];
 			//easier to use ticks->convert milliseconds to ticks
-			ElapsedTime = new DateTime(m_currentPhase.TimeInterval * 10000L);
+			ElapsedTime = new DateTime(m_currentPhase.TimeInterval * TimeSpan.TicksPerMillisecond);
 		}
 		#endregion
 		#region callback methods
@@ -143,8 +143,8 @@ namespace Pomodoro.Base
 		{
 			m_tickCount++;
 
-			long timeElapsed = m_tickCount * (long)m_timer.Interval * 10000;
-			long timeLeft = (m_currentPhase.TimeInterval * 10000L) - timeElapsed;
+			long timeElapsed = m_tickCount * (long)m_timer.Interval * TimeSpan.TicksPerMillisecond;
+			long timeLeft = (m_currentPhase.TimeInterval * TimeSpan.TicksPerMillisecond) - timeElapsed;
 
 			if (timeLeft <= 0)
 				GoToNextPhase();
