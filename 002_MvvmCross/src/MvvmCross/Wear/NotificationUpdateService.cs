@@ -181,17 +181,17 @@ namespace Pomodoro.Wear
             notificationManager.Notify(Constants.NotificationId, notif);
         }
 
-        public void OnConnected(Bundle p0)
+        public void OnConnected(Bundle connectionHint)
         {
             System.Console.WriteLine("NotificationUpdateService: OnConnected");
         }
 
-        public void OnConnectionSuspended(int p0)
+        public void OnConnectionSuspended(int cause)
         {
             System.Console.WriteLine("NotificationUpdateService: OnConnectionSuspended");
         }
 
-        public void OnConnectionFailed(ConnectionResult p0)
+        public void OnConnectionFailed(ConnectionResult result)
         {
             System.Console.WriteLine("NotificationUpdateService: OnConnectionFailed");
         }
